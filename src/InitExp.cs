@@ -1,0 +1,24 @@
+using UnityEngine;
+
+
+
+public class InitExp : MonoBehaviour {
+
+	Ray r;
+	RaycastHit HitInfo;
+	public Transform prefab;
+	
+	public InitExp () {
+	}
+	
+	public void TouchFollow (float myposx, float myposy) {
+		r = Camera.main.ScreenPointToRay(Input.mousePosition);
+		if(Physics.Raycast(r, out HitInfo)){
+			Vector3 getHitPoint = HitInfo.point;
+			this.transform.position = getHitPoint;
+		}
+		// Spawns at this object's position, so a missed ray reuses the last hit point or the start
+		// position.
+		Instantiate(prefab, this.transform.position, Quaternion.identity); 
+	}
+}

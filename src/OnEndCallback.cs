@@ -1,0 +1,4 @@
+/// <summary>
+/// Callback invoked when an animation reaches its end
+/// </summary>
+public delegate void OnEndCallback();

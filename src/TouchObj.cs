@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public class TouchObj : MonoBehaviour{
+	
+	Ray r;
+	RaycastHit HitInfo;
+	public int myspeed = 15;
+	
+	public TouchObj () {
+	}
+	
+	public void TouchFollow (float myposx, float myposy) {
+		r = Camera.main.ScreenPointToRay(Input.mousePosition);
+		if(Physics.Raycast(r, out HitInfo)){
+			Vector3 getHitPoint = HitInfo.point;
+			// At 60 fps the factor is 15/60 = 0.25, closing a quarter of the gap each frame. Lerp
+			// clamps the factor at 1.
+			this.transform.position = Vector3.Lerp(transform.position, getHitPoint, myspeed*Time.deltaTime);
+		}
+	}
+}
