@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class EnLight : MonoBehaviour {
+
+	public void SetLight(bool opt)
+	{
+		GetComponent<Light>().enabled = opt;
+	}
+}

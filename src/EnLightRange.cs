@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class EnLightRange : MonoBehaviour {
+
+	public void SetLightRange(int range)
+	{
+		GetComponent<Light>().range = range;
+	}
+}
