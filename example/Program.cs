@@ -63,6 +63,7 @@ while ((line = Console.ReadLine()) != null)
     if (words.Length == 0)
         continue;
     int frames = 1;
+    GameObject target = GameObject.Find(words[0]);
     try
     {
         if (words[0] == "frames")
@@ -74,10 +75,10 @@ while ((line = Console.ReadLine()) != null)
             Input.mousePosition = new Vector3(float.Parse(words[1]), float.Parse(words[2]), 0f);
             Engine.Click();
         }
-        else if (GameObject.Find(words[0]) == null)
+        else if (target == null)
             Console.WriteLine("no object " + words[0]);
         else
-            GameObject.Find(words[0]).SendMessage(words[1], words.Skip(2).ToArray<object>());
+            target.SendMessage(words[1], words.Skip(2).ToArray<object>());
     }
     catch (Exception e)
     {
