@@ -23,9 +23,10 @@ namespace UnityEngine
             GameObject copy = new GameObject(source.name + "(Clone)") { tag = source.tag };
             copy.transform.position = position;
             copy.transform.rotation = rotation;
-            foreach (Component c in source.GetComponents<Component>().Skip(1))
+            Component[] parts = source.GetComponents<Component>();
+            foreach (Component c in parts.Skip(1))
                 copy.Add(c.CopyFor(copy));
-            return part == null ? copy : copy.GetComponents<Component>()[Array.IndexOf(source.GetComponents<Component>(), part)];
+            return part == null ? copy : copy.GetComponents<Component>()[Array.IndexOf(parts, part)];
         }
 
         public static Object[] FindObjectsOfType(Type type) =>
