@@ -1,5 +1,6 @@
 using UnityEngine;
 using System;
+using System.Globalization;
 
 public class HomeSwitch : MonoBehaviour {
     // cam movement control
@@ -81,7 +82,7 @@ void LateUpdate (){
     {
         // float.TryParse writes 0 on a failed parse, so an unreadable offset sends the camera to
         // the left panel.
-        float.TryParse(offset, out camOffsetFactor);
+        float.TryParse(offset, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out camOffsetFactor);
     }
 
     public void SetSimulateCamOffset(string swipe)
@@ -1179,7 +1180,7 @@ void LateUpdate (){
         String[] xyVal = xy.Split(',');
 		// y is measured down from the top of the screen: with Screen.height 1136, an input y of
 		// 100 becomes 1036.
-		Vector3 coord = new Vector3(float.Parse(xyVal[0]), Screen.height - float.Parse(xyVal[1]), 0);
+		Vector3 coord = new Vector3(float.Parse(xyVal[0], CultureInfo.InvariantCulture), Screen.height - float.Parse(xyVal[1], CultureInfo.InvariantCulture), 0);
 
         if (touchCoord != null)
         {

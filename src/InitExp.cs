@@ -12,7 +12,7 @@ public class InitExp : MonoBehaviour {
 	}
 	
 	public void TouchFollow (float myposx, float myposy) {
-		r = Camera.main.ScreenPointToRay(Input.mousePosition);
+		r = Camera.main.ScreenPointToRay(new Vector3(myposx, myposy, 0));
 		if(Physics.Raycast(r, out HitInfo)){
 			Vector3 getHitPoint = HitInfo.point;
 			this.transform.position = getHitPoint;

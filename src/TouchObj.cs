@@ -10,7 +10,7 @@ public class TouchObj : MonoBehaviour{
 	}
 	
 	public void TouchFollow (float myposx, float myposy) {
-		r = Camera.main.ScreenPointToRay(Input.mousePosition);
+		r = Camera.main.ScreenPointToRay(new Vector3(myposx, myposy, 0));
 		if(Physics.Raycast(r, out HitInfo)){
 			Vector3 getHitPoint = HitInfo.point;
 			// At 60 fps the factor is 15/60 = 0.25, closing a quarter of the gap each frame. Lerp

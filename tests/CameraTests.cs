@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using UnityEngine;
 using Xunit;
 
@@ -14,13 +15,22 @@ public class CameraTests : SceneTest
         cam.transform.position = new Vector3(0f, 1f, -5f);
         string[] sent = args.Split(' ');
         string[] expected = xs.Split(' ');
-        for (int i = 0; i < sent.Length; i++)
+        // The phone sends dot decimals whatever the device's locale.
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+        try
         {
-            Send(method, sent[i]);
-            Frames(200);
-            Assert.Equal(float.Parse(expected[i]), cam.transform.position.x, 3);
-            Assert.Equal(1f, cam.transform.position.y);
-            Assert.Equal(-5f, cam.transform.position.z);
+            for (int i = 0; i < sent.Length; i++)
+            {
+                Send(method, sent[i]);
+                Frames(200);
+                Assert.Equal(float.Parse(expected[i]), cam.transform.position.x, 3);
+                Assert.Equal(1f, cam.transform.position.y);
+                Assert.Equal(-5f, cam.transform.position.z);
+            }
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
         }
     }
 
@@ -108,5 +118,15 @@ public class CameraTests : SceneTest
         Send("SendTouchXY", "10,100");
         Assert.Equal("(10," + (Screen.height - 100) + ")", coord.text);
         Assert.Throws<IndexOutOfRangeException>(() => Send("SendTouchXY", "10"));
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+        try
+        {
+            Send("SendTouchXY", "10.5,100");
+            Assert.Equal("(" + 10.5f + "," + (Screen.height - 100) + ")", coord.text);
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+        }
     }
 }

@@ -70,13 +70,12 @@ public class ScriptTests : SceneTest
         GameObject spark = Make("Spark", typeof(Renderer));
         spark.renderer.material.color = Color.red;
         spawner.GetComponent<InitExp>().prefab = spark.transform;
-        Input.mousePosition = new Vector3(Screen.width / 2f, Screen.height / 2f, 0f);
         Engine.Frame();
 
-        follower.SendMessage("TouchFollow", "0", "0");
+        follower.SendMessage("TouchFollow", Screen.width / 2f, Screen.height / 2f);
         Assert.Equal(3f, follower.transform.position.x, 4);
         Assert.Equal(9.5f, follower.transform.position.z);
-        spawner.SendMessage("TouchFollow", "0", "0");
+        spawner.SendMessage("TouchFollow", Screen.width / 2f, Screen.height / 2f);
         Assert.Equal(new Vector3(0f, 0f, 9.5f), spawner.transform.position);
         GameObject copy = GameObject.Find("Spark(Clone)");
         Assert.Equal(new Vector3(0f, 0f, 9.5f), copy.transform.position);
