@@ -1,5 +1,4 @@
 using System;
-using System.Globalization;
 using UnityEngine;
 using Xunit;
 
@@ -15,9 +14,7 @@ public class CameraTests : SceneTest
         cam.transform.position = new Vector3(0f, 1f, -5f);
         string[] sent = args.Split(' ');
         string[] expected = xs.Split(' ');
-        // The phone sends dot decimals whatever the device's locale.
-        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
-        try
+        OnCommaLocale(() =>
         {
             for (int i = 0; i < sent.Length; i++)
             {
@@ -27,11 +24,7 @@ public class CameraTests : SceneTest
                 Assert.Equal(1f, cam.transform.position.y);
                 Assert.Equal(-5f, cam.transform.position.z);
             }
-        }
-        finally
-        {
-            CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
-        }
+        });
     }
 
     [Fact]
@@ -118,15 +111,10 @@ public class CameraTests : SceneTest
         Send("SendTouchXY", "10,100");
         Assert.Equal("(10," + (Screen.height - 100) + ")", coord.text);
         Assert.Throws<IndexOutOfRangeException>(() => Send("SendTouchXY", "10"));
-        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
-        try
+        OnCommaLocale(() =>
         {
             Send("SendTouchXY", "10.5,100");
             Assert.Equal("(" + 10.5f + "," + (Screen.height - 100) + ")", coord.text);
-        }
-        finally
-        {
-            CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
-        }
+        });
     }
 }

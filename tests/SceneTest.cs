@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using UnityEngine;
 using Xunit;
@@ -31,6 +32,20 @@ public abstract class SceneTest
 
     /// <summary>A message from the phone app to the main camera.</summary>
     protected void Send(string method, string arg) => cam.SendMessage(method, arg);
+
+    /// <summary>Runs the steps on a comma-decimal locale; the phone sends dot decimals whatever the device's.</summary>
+    protected static void OnCommaLocale(Action steps)
+    {
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+        try
+        {
+            steps();
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+        }
+    }
 
     protected static void Frames(int count)
     {
