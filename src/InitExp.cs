@@ -14,8 +14,7 @@ public class InitExp : MonoBehaviour {
 	public void TouchFollow (float myposx, float myposy) {
 		r = Camera.main.ScreenPointToRay(new Vector3(myposx, myposy, 0));
 		if(Physics.Raycast(r, out HitInfo)){
-			Vector3 getHitPoint = HitInfo.point;
-			this.transform.position = getHitPoint;
+			this.transform.position = HitInfo.point;
 		}
 		// Spawns at this object's position, so a missed ray reuses the last hit point or the start
 		// position.

@@ -12,10 +12,9 @@ public class TouchObj : MonoBehaviour{
 	public void TouchFollow (float myposx, float myposy) {
 		r = Camera.main.ScreenPointToRay(new Vector3(myposx, myposy, 0));
 		if(Physics.Raycast(r, out HitInfo)){
-			Vector3 getHitPoint = HitInfo.point;
 			// At 60 fps the factor is 15/60 = 0.25, closing a quarter of the gap each frame. Lerp
 			// clamps the factor at 1.
-			this.transform.position = Vector3.Lerp(transform.position, getHitPoint, myspeed*Time.deltaTime);
+			this.transform.position = Vector3.Lerp(transform.position, HitInfo.point, myspeed*Time.deltaTime);
 		}
 	}
 }
