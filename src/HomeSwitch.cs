@@ -453,10 +453,10 @@ void LateUpdate (){
         // what gets assigned.
         Material objMat = Resources.Load(opt, typeof(Material)) as Material;
 
-        foreach(GameObject material in GameObject.FindGameObjectsWithTag("ObjectTag"))
+        foreach(GameObject objectTag in GameObject.FindGameObjectsWithTag("ObjectTag"))
         {
             // Setting renderer.material gives each object its own material instance.
-            material.renderer.material = objMat;
+            objectTag.renderer.material = objMat;
         }
 	}
 
@@ -611,9 +611,9 @@ void LateUpdate (){
     public void SetTexture(string opt){
         Material objMat = Resources.Load(opt, typeof(Material)) as Material;
 
-        foreach(GameObject material in GameObject.FindGameObjectsWithTag("TextureTag"))
+        foreach(GameObject objectTag in GameObject.FindGameObjectsWithTag("TextureTag"))
         {
-            material.renderer.material = objMat;
+            objectTag.renderer.material = objMat;
         }
     }
 
@@ -986,9 +986,9 @@ void LateUpdate (){
             // so they do not undo a stop.
             if (opt == "stop")
             {
-                foreach (GameObject OnOff in GameObject.FindGameObjectsWithTag("SkyDomeTag"))
+                foreach (GameObject s in GameObject.FindGameObjectsWithTag("SkyDomeTag"))
                 {
-                    OnOff.GetComponent<EnSkyDome>().SetSkyDome(false);
+                    s.GetComponent<EnSkyDome>().SetSkyDome(false);
                 }
             }
         
